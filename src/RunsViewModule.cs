@@ -8,7 +8,7 @@ using HP.TD.Services.Internal;
 using Dorvevia.TD.Client.UI.Api.Modules;
 using System.Windows.Forms;
 using Dorvevia.TD.Client.Library.Utils;
-using HP.PC.QC.Common.Services;
+using IXVEVO.PC.QC.Common.Services;
 
 namespace QCClient.UI.PC.RunsView
 {

@@ -2,7 +2,7 @@ using Dorvevia.TD.Client.Ota.Api;
 using Dorvevia.TD.Client.UI.Api.Commands;
 using Dorvevia.TD.Client.UI.Api.ErrorReporting;
 using Dorvevia.TD.Client.UI.Api.ResultGrids; 
-using HP.PC.QC.Common.Services;
+using IXVEVO.PC.QC.Common.Services;
 
 namespace QCClient.UI.PC.RunsView
 {
