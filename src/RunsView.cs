@@ -9,9 +9,5 @@ namespace QCClient.UI.PC.RunsView
     /// </summary>
     public class RunsView : BaseLayoutView<ILabRun, BaseRunsViewControl>
     {
-        public override string DisplayName
-        {
-            get { return Strings.ModuleDisplayName; }
-        }
     }
 }

@@ -138,9 +138,8 @@ namespace Dorvevia.TD.Client.UI.Components.Core
 
     public class ApplicationImagesExtender : Component, ISupportInitialize
     {
-        private readonly Dictionary<object, ApplicationImagesListType> _types = new Dictionary<object, ApplicationImagesListType>();
         public ApplicationImagesExtender(IContainer container) { container.Add(this); }
-        public void SetImageListType(object component, ApplicationImagesListType type) { _types[component] = type; }
+        public void SetImageListType(object component, ApplicationImagesListType type) { }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }

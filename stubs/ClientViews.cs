@@ -74,7 +74,6 @@ namespace Dorvevia.TD.Client.UI.Core
             _baseCommandList.Commands.Add(new Command(_baseComponents) { Id = "Delete", Text = ClientStrings.Delete, WorkflowActionName = "Delete" });
             EntityTree = new EntityTree(_baseComponents) { Dock = DockStyle.Fill, ContextMenuStrip = new ContextMenuStrip() };
             Controls.AddRange(new Control[] { EntityTree, _tabControl, _toolbar });
-            Containers.Add(_baseComponents);
             AddTool(_toolbar.Items, _baseCommandList.Commands["Delete"]);
         }
 

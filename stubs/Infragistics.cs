@@ -20,10 +20,7 @@ namespace Infragistics.Win
     public enum DefaultableBoolean { Default, True, False }
     public enum UIElementBorderStyle { Default, None, Solid }
 
-    public class FontData
-    {
-        public string Name { get; set; }
-    }
+    public class FontData { }
 
     public class Appearance
     {
@@ -39,14 +36,12 @@ namespace Infragistics.Win.AppStyling.Runtime
     public class InboxControlStyleSettings
     {
         public InboxControlStyleSettings(string styleSetName) : this(styleSetName, DefaultableBoolean.Default) { }
-        public InboxControlStyleSettings(string styleSetName, DefaultableBoolean useOsThemes) { StyleSetName = styleSetName; }
-        public string StyleSetName { get; }
+        public InboxControlStyleSettings(string styleSetName, DefaultableBoolean useOsThemes) { }
     }
 
     public class InboxControlStyler : Component, ISupportInitialize
     {
-        private readonly Dictionary<Control, InboxControlStyleSettings> _settings = new Dictionary<Control, InboxControlStyleSettings>();
-        public void SetStyleSettings(Control control, InboxControlStyleSettings settings) { _settings[control] = settings; }
+        public void SetStyleSettings(Control control, InboxControlStyleSettings settings) { }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
